@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Bath : MonoBehaviour
+{
+    public GameObject playerObj;
+    public GameObject checkPoint;
+
+    // Use this for initialization
+    public virtual void Start()
+    {
+        bool check = true;
+        PlayerController.maxHP = 9;
+        PlayerController.hP = PlayerController.maxHP;
+        // Level 17 makes GameOver retry the Bath scene.
+        Title.levelReached = 17;
+        SludgeGun.sludgeFire = true;
+        FloorGun.makeFloor = true;
+        Larden.voltGun = true;
+        // This level also turns on BurstGun in addition to the three earlier weapons.
+        BurstGun.burstOn = true;
+        if (Checkpoints.checkPoint == check) playerObj.transform.position = checkPoint.transform.position;
+    }
+
+    // Update is called once per frame
+    public virtual void Update()
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityScript.Lang;
+[Serializable]
+public class Level13Setup : MonoBehaviour
+{
+	public GameObject playerObj;
+	public GameObject checkPoint;
+	public virtual void Start()
+	{
+		bool checkpointReached = true;
+		PlayerController.maxHP = 8;
+		// Must follow maxHP so health starts full, at eight.
+		PlayerController.hP = PlayerController.maxHP;
+		Title.levelReached = 13;
+		// BurstGun.burstOn is not set here, so it keeps any earlier value.
+		SludgeGun.sludgeFire = true;
+		FloorGun.makeFloor = true;
+		Larden.voltGun = true;
+		if (Checkpoints.checkPoint == checkpointReached)
+		{
+			playerObj.transform.position = checkPoint.transform.position;
+		}
+	}
+	public virtual void Update()
+	{
+	}
+	public virtual void Main()
+	{
+	}
+}
