@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityScript.Lang;
 [Serializable]
 public class Level15Setup : MonoBehaviour
 {
