@@ -46,5 +46,7 @@ public abstract class Host
         script.gameObject.SendMessage(message, message == "OnTriggerEnter" ? other.collider : new Collision(other));
     }
 
+    protected static void Destroy(GameObject o) => UnityEngine.Object.Destroy(o);
+
     protected static void Click(Component script) => script.gameObject.SendMessage("OnMouseDown");
 }
