@@ -240,11 +240,11 @@ public class Sludgier : MonoBehaviour {
 				
 			}else{
 				splat.transform.position = new Vector3(splat.transform.position.x, 0.5f, splat.transform.position.z);
-				Destroy(GameObject.Find("Tent1"));
-				Destroy(GameObject.Find("Tent2"));
-        		Destroy(GameObject.Find("Tent3"));
-				Destroy(GameObject.Find("Tent4"));
-				Destroy(GameObject.Find("Tent5"));
+				Destroy(GameObject.Find("Tent 1"));
+				Destroy(GameObject.Find("Tent 2"));
+        		Destroy(GameObject.Find("Tent 3"));
+				Destroy(GameObject.Find("Tent 4"));
+				Destroy(GameObject.Find("Tent 5"));
         		Instantiate(blast, new Vector3(8,57,0), Quaternion.identity);
 				// The exit is instantiated after Destroy on this object; Destroy takes effect at
 				// end of frame, so the remaining lines still run.

@@ -30,6 +30,11 @@ public abstract class Host
         Scene.Frame();
     }
 
+    protected static void Near(float[] expected, params float[] actual)
+    {
+        for (int i = 0; i < expected.Length; i++) Xunit.Assert.Equal(expected[i], actual[i], 1);
+    }
+
     protected static int Saved() => PlayerPrefs.GetInt("Current Level", -1);
 
     protected static GameObject Find(string name) => GameObject.Find(name);
