@@ -78,7 +78,7 @@ namespace UnityEngine
     // A unit shape, scaled with its object.
     public class Collider : Component
     {
-        public Bounds bounds => new Bounds { center = transform.position, extents = transform.localScale / 2 };
+        public Bounds bounds => new Bounds { extents = transform.localScale / 2 };
     }
 
     public class Collision

@@ -40,12 +40,9 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator -(Vector3 a) => new Vector3(-a.x, -a.y, -a.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-        public static Vector3 operator *(float d, Vector3 a) => a * d;
         public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
 
         public static implicit operator Vector4(Vector3 v) => new Vector4(v.x, v.y, v.z, 0);
-
-        public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
     }
 
     public struct Vector4
@@ -258,13 +255,11 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
-
-        public override string ToString() => $"({x}, {y}, {width}, {height})";
     }
 
     public struct Bounds
     {
-        public Vector3 center, extents;
+        public Vector3 extents;
     }
 
     public static class Mathf

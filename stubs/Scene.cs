@@ -18,18 +18,14 @@ namespace UnityEngine
         // destroyed; the game's own static state is left as it is.
         public static void Clear()
         {
-            objects.ForEach(o => o.destroyed = true);
-            objects.Clear();
-            doomed.Clear();
+            doomed.UnionWith(objects);
+            EndFrame();
             routines.Clear();
             Time.time = Time.deltaTime = 0;
             Time.timeScale = 1;
             Application.levelAsked = null;
             Application.quit = false;
             GUI.shown.Clear();
-            GUI.pressed.Clear();
-            Input.down.Clear();
-            Input.up.Clear();
         }
 
         public static void Frame(float seconds = 1 / 60f)
@@ -59,6 +55,12 @@ namespace UnityEngine
                 GUI.color = Color.white;
                 Call(script, "OnGUI");
             }
+            EndFrame();
+        }
+
+        // Presses and keys last one frame; what was destroyed in it goes.
+        static void EndFrame()
+        {
             GUI.pressed.Clear();
             Input.down.Clear();
             Input.up.Clear();
