@@ -28,7 +28,6 @@ public class EwtenantIntro : MonoBehaviour
         var depth = 2;
         GUI.depth = depth;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), ewIn);
-        // The scene name loaded here has a lower-case t, unlike the name GameOver uses.
-        if (GUI.Button(new Rect(Screen.width / 2.25f, Screen.height / 1.4f, 195, 90), "Put up your dukes")) Application.LoadLevel("EwTenant");
+        if (GUI.Button(new Rect(Screen.width / 2.25f, Screen.height / 1.4f, 195, 90), "Put up your dukes")) Application.LoadLevel("Ewtenant");
     }
 }

@@ -70,7 +70,7 @@ public class IntroTests : Host
     [Theory]
     [InlineData(typeof(f), 1, 4, 4, "Sludgier")]
     [InlineData(typeof(LardenIntro), 7, 8, 8, "Larden")]
-    [InlineData(typeof(EwtenantIntro), 11, 12, 12, "EwTenant")]
+    [InlineData(typeof(EwtenantIntro), 11, 12, 12, "Ewtenant")]
     [InlineData(typeof(GumpIntro), 19, 19, 20, "Gumptain")]
     [InlineData(typeof(ThroneIntro), 20, 20, 21, "Throne Room")]
     public void One_stage_intro_saves_its_mark_and_enters_its_stage(Type intro, int mark, int next, int saved, string level)
