@@ -30,6 +30,12 @@ public static class Example
             // 60 frames a second, until a level is asked for, the game quits, or 15 s pass.
             for (int frame = 0; frame < 15 * 60 && Application.levelAsked == null && !Application.quit; frame++)
             {
+                // "click": the left mouse button goes down and up every frame while it is next.
+                if (captions.Count > 0 && captions.Peek() == "click")
+                {
+                    Input.Press("mouse 0");
+                    Input.Release("mouse 0");
+                }
                 try
                 {
                     Scene.Frame();

@@ -14,9 +14,12 @@ public class ScreenTests : Host
         var output = new StringWriter();
         Console.SetOut(output);
         Title.levelReached = 0;
-        Assert.Equal(0, Example.Main(new[] { "Hall", "Into the hall!", "GameOver", "Retry" }));
+        Assert.Equal(0, Example.Main(new[] { "Logo", "click", "Hall", "Into the hall!", "GameOver", "Retry" }));
         Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
-        Assert.Equal(new[] { "== Hall", "button: Into the hall!", "loads level \"Reseptic Hall\"", "== GameOver", "button: Retry",
+        Assert.Equal(new[] { "== Logo", "True", "label: This software is owned and copyrighted by Example Studio.",
+            "label: Unauthorized reproduction or claim of ownership of this", "label: software is illegal.",
+            "label: (c) 2014 Alex Sample / Example Studio", "loads level \"Intro\"", "== Hall", "button: Into the hall!",
+            "loads level \"Reseptic Hall\"", "== GameOver", "button: Retry",
             "button: End", "loads level \"Reseptic Hall\"", "saved: Current Level = 2" }, output.ToString().Trim().Split('\n'));
     }
 
