@@ -46,6 +46,8 @@ void Update() {
     // Clears the quaternion z component each frame to cancel tilt from the physics impulses.
     rot.z = 0;
     transform.rotation = rot;
+    if(moveTimer <= Time.time) canMove = true;
+    Main();
 }
 
 /// <summary>
@@ -71,8 +73,7 @@ void OnMouseDown() // FinalBoss spezial
 {
 	if(PlayerController.volt == true) {
 		canMove = false;
-		// moveTimer is set, but nothing shown resets canMove from it, and the color swap happens
-		// only in Main.
+		// The stun lasts 3 seconds, after which Update lets it hop again and Main restores the color.
 		moveTimer = Time.time + 3;
 		audio.clip = shock;
 		audio.Play();
@@ -81,7 +82,7 @@ void OnMouseDown() // FinalBoss spezial
 }
 
 /// <summary>
-/// Main is not a Unity message, so it runs only if something calls it directly.
+/// Main is not a Unity message; Update calls it each frame to show the stun.
 /// </summary>
 void Main() {
 // Boss fight

@@ -43,9 +43,8 @@ public class Slurmory : MonoBehaviour {
 		if (playTime < 0){
 			playTime = 0;
 		}
-		textMesh.text = playTime.ToString();
 		if (destruct){
-			
+			textMesh.text = playTime.ToString();
 		}else{
 			// Destroying clot starts the countdown once; destruct stops it restarting.
 			if (!(bool)clot){

@@ -139,7 +139,7 @@ public class EnemyTests : Host
     }
 
     [Fact]
-    public void Shlumper_keeps_its_spawn_x_and_z_and_hops_on_contact_until_a_volt_click()
+    public void Shlumper_keeps_its_spawn_x_and_z_and_hops_on_contact_but_for_3_s_after_a_volt_click()
     {
         var shlumper = Open<Shlumper>();
         shlumper.transform.position = new Vector3(3, 0, 1);
@@ -156,6 +156,10 @@ public class EnemyTests : Host
         Assert.Equal(speed, shlumper.rigidbody.velocity.y);
         Touch(shlumper, "Plat", "OnCollisionExit");
         Assert.True(shlumper.rigidbody.velocity.y > speed);
+        speed = shlumper.rigidbody.velocity.y;
+        Play(3.1f);
+        Touch(shlumper, "Untagged", "OnCollisionEnter");
+        Assert.Equal((true, Color.white), (shlumper.rigidbody.velocity.y > speed, shlumper.renderer.material.color));
     }
 
     [Fact]

@@ -193,7 +193,7 @@ public class StageTests : Host
         (stage.textMesh, stage.bang, PlayerController.canMove) = (timer, new AudioClip(), true);
         stage.playerObj.transform.position = new Vector3(4, 1, 0);
         Play(1);
-        Assert.Equal((0f, "0"), (stage.warning.transform.position.y, timer.text));
+        Assert.Equal((0f, "30"), (stage.warning.transform.position.y, timer.text));
         Destroy(stage.clot);
         Play(0.1f);
         Assert.Equal((0.5f, "29"), (stage.warning.transform.position.y, timer.text));
