@@ -68,7 +68,7 @@ public class IntroTests : Host
     }
 
     [Theory]
-    [InlineData(typeof(f), 1, 4, 4, "Sludgier")]
+    [InlineData(typeof(SludgierIntro), 1, 4, 4, "Sludgier")]
     [InlineData(typeof(LardenIntro), 7, 8, 8, "Larden")]
     [InlineData(typeof(EwtenantIntro), 11, 12, 12, "Ewtenant")]
     [InlineData(typeof(GumpIntro), 19, 19, 20, "Gumptain")]

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class f : MonoBehaviour
+public class SludgierIntro : MonoBehaviour
 {
     public Texture2D sludgier;
     public GUISkin mySkin;
