@@ -198,10 +198,10 @@ public class EnemyTests : Host
     }
 
     [Fact]
-    public void M_aims_at_the_target_flies_5_per_s_for_2_s_and_splashes_on_all_but_the_player_checkpoint_and_heal()
+    public void Player_shot_aims_at_the_target_flies_5_per_s_for_2_s_and_splashes_on_all_but_the_player_checkpoint_and_heal()
     {
         PlayerController.target = new Vector3(0, 10, 0);
-        var shot = Open<m>();
+        var shot = Open<PlayerShot>();
         Play(1);
         Assert.Equal(5, shot.transform.position.y, 1);
         foreach (var tag in new[] { "Player", "Checkpoint", "Heal" }) Touch(shot, tag);
@@ -211,7 +211,7 @@ public class EnemyTests : Host
         Assert.False(shot);
         foreach (var message in new[] { "OnTriggerEnter", "OnCollisionEnter" })
         {
-            shot = Open<m>();
+            shot = Open<PlayerShot>();
             Scene.Frame();
             Touch(shot, "Enemy", message);
             Scene.Frame();

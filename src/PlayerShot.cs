@@ -3,7 +3,7 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 
 [System.Serializable]
-public class m : MonoBehaviour
+public class PlayerShot : MonoBehaviour
 {
     public Transform target;
     public Vector3 scTarget;
@@ -12,7 +12,7 @@ public class m : MonoBehaviour
     public int  closest;
     public int  closestDist;
     public GameObject shploop;
-    public m()
+    public PlayerShot()
     {
 
         closestDist = 100;
