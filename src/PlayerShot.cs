@@ -23,7 +23,7 @@ public class PlayerShot : MonoBehaviour
         timer = Time.time + 2;
 
         // Aims only once, at spawn. Update never turns it again.
-        if (!RuntimeServices.EqualityOperator((object) PlayerController.target, (object) null))
+        if (!RuntimeServices.EqualityOperator(PlayerController.target, null))
         {
             scTarget = PlayerController.target;
             transform.LookAt(scTarget);
@@ -34,9 +34,9 @@ public class PlayerShot : MonoBehaviour
     public virtual void  Update()
     {
         // Resets z to 0 every frame so the projectile stays on that plane.
-        Vector3 v0 = transform.position;
-        float f0; v0.z = f0 = 0;
-        Vector3 v1; transform.position = v1 = v0;
+        Vector3 pos = transform.position;
+        pos.z = 0;
+        transform.position = pos;
 
         transform.position = transform.position + transform.forward * (5 * Time.deltaTime);
 		

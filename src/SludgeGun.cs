@@ -18,22 +18,15 @@ public class SludgeGun : MonoBehaviour
         // Shows the notice at y 0.7 for five seconds after pickup, then keeps it at y 0.
         if (Time.time < timer)
         {
-            	Vector3 v = gunText.transform.position;
-			float fff;
-			v.y = fff = 0.7f;
-			Vector3 vv;
-			gunText.transform.position = vv = v;
+            Vector3 v = gunText.transform.position;
+            v.y = 0.7f;
+            gunText.transform.position = v;
         }
         else
         {
-            {
-                	int fff = 0;
-					Vector3 v = gunText.transform.position;
-					float ffff;
-					v.y = ffff = fff;
-					Vector3 vv;
-					gunText.transform.position = vv = v;
-            }
+            Vector3 v = gunText.transform.position;
+            v.y = 0;
+            gunText.transform.position = v;
         }
     }
 
@@ -42,14 +35,11 @@ public class SludgeGun : MonoBehaviour
         if (collision.gameObject.tag == "Player")
         {
             sludgeFire = true;
-            		// Moved 300 units down instead of destroyed, so the clip can play and Update
-            		// keeps moving the notice once the timer runs out.
-            		int f = -300;
-			Vector3 v = transform.position;
-			float ff;
-			v.y = ff = f;
-			Vector3 vv;
-			transform.position = vv = v;
+            // Moved 300 units down instead of destroyed, so the clip can play and Update
+            // keeps moving the notice once the timer runs out.
+            Vector3 v = transform.position;
+            v.y = -300;
+            transform.position = v;
             timer = Time.time + 5;
             audio.clip = pickUp;
             audio.Play();
