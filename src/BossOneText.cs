@@ -14,7 +14,6 @@ public class BossOneText : MonoBehaviour
 	public virtual void  OnGUI ()
 	{
 		
-		int myDepth = 0;
 		GUIStyle styleText = new GUIStyle();
 		styleText.fontSize = 18;
         styleText.alignment = TextAnchor.UpperCenter;
@@ -22,7 +21,7 @@ public class BossOneText : MonoBehaviour
 		
 		styleText.normal.textColor = Color.white;
 		// GUI.depth 0 draws this above OnGUI scripts that have a higher depth.
-		GUI.depth = myDepth;
+		GUI.depth = 0;
 		// Labels stack down the screen by dividing its height: at 800 pixels tall they sit at y
 		// 160, 228, 320, 400 and 470.
 		GUI.Label(new Rect(0, Screen.height / 5, Screen.width, 20), "'That's far enough, Slushie!  Your quest ends here!'", myStyle);

@@ -21,9 +21,8 @@ public class Ending : MonoBehaviour
 	public virtual void  OnGUI ()
 	{
 		GUI.skin = mySkin;
-		int myDepth = 2;
 		// Depth 2 puts the full-screen image behind any GUI that has a lower depth.
-		GUI.depth = myDepth;
+		GUI.depth = 2;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), endImage);
 		// Buttons are 195 by 90 and sit at about 71% of screen height. The right button starts 60
 		// pixels past the centre.

@@ -8,11 +8,10 @@ void Update() {
 
 void OnGUI() {
     // The local style is built but unused; labels draw with the inspector-set myStyle.
-    int depth = 0;
     GUIStyle style = new GUIStyle();
     style.fontSize = 18;
     style.normal.textColor = Color.white;
-    GUI.depth = depth;
+    GUI.depth = 0;
     // Rows sit at fractions of screen height, so spacing scales with resolution.
     GUI.Label(new Rect(0, Screen.height/4, Screen.width, 20), "'Stop right there, Slushie!  I must end your meddling!'", myStyle); 
     GUI.Label(new Rect(0, Screen.height/3.2f, Screen.width, 20), "'Oh no, anyone but the Ewtenant!'", myStyle); 

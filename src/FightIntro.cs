@@ -43,8 +43,7 @@ public class FightIntro : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = mySkin;
-        var depth = 2;
-        GUI.depth = depth;
+        GUI.depth = 2;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fightImage);
         // Only one button shows, chosen by levelReached after Start has updated it.
         if ((Title.levelReached == 7) && GUI.Button(new Rect(Screen.width / 2 - 120, Screen.height / 1.4f, 255, 90), "Time to rescue them!")) Application.LoadLevel("Dungeunk");

@@ -10,18 +10,16 @@ void Update() {
 /// Shows intro lines for levels 7, 8 and 10 only; other levels draw nothing.
 /// </summary>
 void OnGUI() {
-    int depth = 0;
     GUIStyle style = new GUIStyle();
     style.fontSize = 18;
     // This style's settings never apply, since the labels use myStyle.
     style.alignment = TextAnchor.UpperCenter;
     style.normal.textColor = Color.white;
-    GUI.depth = depth;
+    GUI.depth = 0;
     if(Title.levelReached==7) {
         // The -70 x offset shifts each full-width label left of center.
         GUI.Label(new Rect(-70, Screen.height/2, Screen.width, 20), "I've reached the dungeon at last!", myStyle); 
         GUI.Label(new Rect(-70, Screen.height/1.8f, Screen.width, 20), "I have six friends imprisoned here.", myStyle); 
-        depth = 0;
     }
     if(Title.levelReached==8) {
         GUI.Label(new Rect(-70, Screen.height/2, Screen.width, 20), "That was close.  Now on to the barracks.", myStyle); 

@@ -56,8 +56,7 @@ public class GreatIntro : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = mySkin;
-        var depth = 2;
-        GUI.depth = depth;
+        GUI.depth = 2;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), greatIn);
         // The button shown matches levelReached, for example 13 loads Kitchen.
         if ((Title.levelReached == 12) && GUI.Button(new Rect(Screen.width / 2 - 125, Screen.height / 1.4f, 255, 90), "Explore the great hall")) Application.LoadLevel("Great Hall");

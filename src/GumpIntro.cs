@@ -25,8 +25,7 @@ public class GumpIntro : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = mySkin;
-        var depth = 2;
-        GUI.depth = depth;
+        GUI.depth = 2;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), gumpIn);
         if (GUI.Button(new Rect(Screen.width / 2.25f, Screen.height / 1.4f, 195, 90), "En Garde!")) Application.LoadLevel("Gumptain");
     }

@@ -55,9 +55,7 @@ public class Logo : MonoBehaviour {
 		
 			print (showC);
 			
-			int depthc = 0;
-		
-			GUI.depth = depthc;
+			GUI.depth = 0;
 		
 			GUI.Label(new Rect(0, Screen.height / 3, Screen.width, 20), "This software is owned and copyrighted by Example Studio.", myStyle);
 			GUI.Label(new Rect(0, Screen.height / 2.6f, Screen.width, 20), "Unauthorized reproduction or claim of ownership of this", myStyle);

@@ -26,10 +26,9 @@ public class SludgierIntro : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = mySkin;
-        var depth = 2;
         // GUI depth 2 is set before drawing so the backdrop and button layer against other OnGUI
         // scripts.
-        GUI.depth = depth;
+        GUI.depth = 2;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), sludgier);
         if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.4f, 210, 90), "Better start climbing!")) Application.LoadLevel("Sludgier");
     }

@@ -23,9 +23,8 @@ public class ThroneIntro : MonoBehaviour
     public virtual void  OnGUI()
     {
         GUI.skin = mySkin;
-        int fff = 2;
 				// Depth 2 draws behind GUI that uses a lower depth, such as captions at depth 0.
-				GUI.depth = fff;
+				GUI.depth = 2;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), throneIn);
         if (GUI.Button(new Rect(Screen.width / 2.25f, Screen.height / 1.4f, 195, 90), "This is it"))
             Application.LoadLevel("Throne Room");

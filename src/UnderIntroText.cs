@@ -13,13 +13,12 @@ public class UnderIntroText : MonoBehaviour
 
     public virtual void  OnGUI()
     {
-        		int fff = 0;
         GUIStyle mySty = new GUIStyle();
         		mySty.fontSize = 18;
 		mySty.alignment = TextAnchor.UpperCenter;
 		mySty.normal.textColor = Color.white;
 		// Depth 0 draws these captions above GUI that uses a higher depth.
-		GUI.depth = fff;
+		GUI.depth = 0;
 
         // Only levels 4 and 6 have captions. Any other value draws nothing.
         if (Title.levelReached == 4)
@@ -29,14 +28,12 @@ public class UnderIntroText : MonoBehaviour
             GUI.Label(new Rect(70, Screen.height / 2, Screen.width, 20), "Aha!  A sewer!", myStyle);
             GUI.Label(new Rect(70, Screen.height / 1.8f, Screen.width, 20), "It should connect to the dungeon somewhere.", myStyle);
             GUI.Label(new Rect(70, Screen.height / 1.6f, Screen.width, 20), "Sludge spurt now fires a bit quicker!", myStyle);
-            			fff = 0;
         }
         if (Title.levelReached == 6)
         {
             GUI.Label(new Rect(70, Screen.height / 2, Screen.width, 20), "Huh?  This isn't the dungeon!", myStyle);
             GUI.Label(new Rect(70, Screen.height / 1.8f, Screen.width, 20), "I had no idea these catacombs existed.", myStyle);
             GUI.Label(new Rect(70, Screen.height / 1.6f, Screen.width, 20), "May as well keep going.", myStyle);
-            			fff = 0;
         }
     }
 

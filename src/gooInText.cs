@@ -13,11 +13,10 @@ public class gooInText : MonoBehaviour
 
     public virtual void  OnGUI()
     {
-        		int fff = 0;
         GUIStyle mySty = new GUIStyle();
         		mySty.fontSize = 18;
 		mySty.normal.textColor = Color.white;
-		GUI.depth = fff;
+		GUI.depth = 0;
 
         // Rows sit at 1/4, 1/3.2 and 1/2.6 of the screen height. At 720 pixels that is y 180, 225
         // and about 277.
