@@ -14,9 +14,6 @@ public class Barrughs : MonoBehaviour
     // Use this for initialization
     public virtual void Start()
     {
-        // Checkpoints.checkPoint is compared against true to decide whether to spawn the player at
-        // the checkpoint.
-        bool check = true;
         PlayerController.maxHP = 7;
         PlayerController.hP = PlayerController.maxHP;
         // Sets the reached level to 9, which GameOver maps to the Barrughs scene for a retry.
@@ -24,7 +21,7 @@ public class Barrughs : MonoBehaviour
         SludgeGun.sludgeFire = true;
         FloorGun.makeFloor = true;
         Larden.voltGun = true;
-        if (Checkpoints.checkPoint == check) playerObj.transform.position = checkPoint.transform.position;
+        if (Checkpoints.checkPoint == true) playerObj.transform.position = checkPoint.transform.position;
     }
 
     // Update is called once per frame

@@ -10,7 +10,6 @@ public class Bath : MonoBehaviour
     // Use this for initialization
     public virtual void Start()
     {
-        bool check = true;
         PlayerController.maxHP = 9;
         PlayerController.hP = PlayerController.maxHP;
         // Level 17 makes GameOver retry the Bath scene.
@@ -20,7 +19,7 @@ public class Bath : MonoBehaviour
         Larden.voltGun = true;
         // This level also turns on BurstGun in addition to the three earlier weapons.
         BurstGun.burstOn = true;
-        if (Checkpoints.checkPoint == check) playerObj.transform.position = checkPoint.transform.position;
+        if (Checkpoints.checkPoint == true) playerObj.transform.position = checkPoint.transform.position;
     }
 
     // Update is called once per frame

@@ -10,14 +10,13 @@ public class Catacombs : MonoBehaviour
     // Use this for initialization
     public virtual void Start()
     {
-        bool check = true;
         PlayerController.maxHP = 6;
         PlayerController.hP = PlayerController.maxHP;
         // Level 6 makes GameOver retry Catacombs and lets FightIntro advance progress to 7.
         Title.levelReached = 6;
         SludgeGun.sludgeFire = true;
         FloorGun.makeFloor = true;
-        if (Checkpoints.checkPoint == check) playerObj.transform.position = checkPoint.transform.position;
+        if (Checkpoints.checkPoint == true) playerObj.transform.position = checkPoint.transform.position;
     }
 
     // Update is called once per frame

@@ -11,11 +11,10 @@ using UnityEngine;
 		/// </summary>
 		public void Start () {
 			
-			bool activateCheckPoint = true; // created a 'fake' boolean variable to trigger the if/then statement.
 			PlayerController.hP = PlayerController.maxHP; //reset the current hp to max when entering.
 			Title.levelReached = 2;//this tells me what world will pull up when you FAIL a level.
 			SludgeGun.sludgeFire = true;
-			if (Checkpoints.checkPoint == activateCheckPoint) { playerObj.transform.position = checkPoint.transform.position; }//if you've encountered a checkpoint AND you die, you're moved to it's position.
+			if (Checkpoints.checkPoint == true) { playerObj.transform.position = checkPoint.transform.position; }//if you've encountered a checkpoint AND you die, you're moved to it's position.
 		}
 		
 		public void Update () {}

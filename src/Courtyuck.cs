@@ -11,12 +11,11 @@ public class Courtyuck : MonoBehaviour
     // Use this for initialization
     public virtual void Start()
     {
-        bool check = true;
         // maxHP is kept from whatever an earlier scene set; only hP is refilled.
         PlayerController.hP = PlayerController.maxHP;
         Title.levelReached = 3;
         SludgeGun.sludgeFire = true;
-        if (Checkpoints.checkPoint == check) playerObj.transform.position = checkPoint.transform.position;
+        if (Checkpoints.checkPoint == true) playerObj.transform.position = checkPoint.transform.position;
     }
 
     // Update is called once per frame

@@ -55,7 +55,6 @@ public class Gooneral : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        bool burst = true;
         // While the shield exists, clicking only shows the taunt and resets its 3-second timer.
         if (shield)
         {
@@ -64,7 +63,7 @@ public class Gooneral : MonoBehaviour
             tauntPosition.y = 0.6f;
             taunt.transform.position = tauntPosition;
         }
-        else if (!shield && (PlayerController.burst == burst))
+        else if (!shield && (PlayerController.burst == true))
         {
             Instantiate(shploop,transform.position,Quaternion.identity);
             var stillPosition = still.transform.position;

@@ -12,8 +12,6 @@ public class Keep : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		bool savePoint = true;
-		
 		PlayerController.maxHP = 9;
 		PlayerController.hP = PlayerController.maxHP;
 		
@@ -26,7 +24,7 @@ public class Keep : MonoBehaviour {
 		liftGun = true;
 		
 		// Spawns at the checkpoint only when Checkpoints.checkPoint is true.
-		if (Checkpoints.checkPoint == savePoint)
+		if (Checkpoints.checkPoint == true)
 			playerObj.transform.position = checkPoint.transform.position;
 	}
 	

@@ -11,8 +11,6 @@ public class Kitchen : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		bool savePoint = true;
-		
 		PlayerController.maxHP = 8;
 		PlayerController.hP = PlayerController.maxHP;
 		
@@ -22,7 +20,7 @@ public class Kitchen : MonoBehaviour {
 		FloorGun.makeFloor = true;
 		Larden.voltGun = true;
 		
-		if (Checkpoints.checkPoint == savePoint)
+		if (Checkpoints.checkPoint == true)
 			playerObj.transform.position = checkPoint.transform.position;
 	
 	}

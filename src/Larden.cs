@@ -167,8 +167,6 @@ public class Larden : MonoBehaviour {
 	 
 	void OnTriggerEnter (Collider other)
 	{
-		bool canBounce = true;
-		
 		print ("shot");
 		if (other.tag == "MainCamera") 
 		{
@@ -178,7 +176,7 @@ public class Larden : MonoBehaviour {
 				hitTime = Time.time + 0.12f;
 				renderer.material.color = Color.red;
 			}
-			else if (protect == canBounce)
+			else if (protect == true)
 			{
 				print ("hit");
 				bounce = true;

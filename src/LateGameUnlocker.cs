@@ -7,7 +7,6 @@ using UnityEngine;
 		
 		public void Start () {
 			
-			bool activateCheckPoint = true; // created a 'fake' boolean variable to trigger the if/then statement.
 			// Must run before the health reset below, or health would refill only to the previous
 			// maximum.
 			PlayerController.maxHP = 9; //if you've died in it, the max raises permanently; compensating for the hard level.
@@ -19,7 +18,7 @@ using UnityEngine;
 			Larden.voltGun = true;
 			BurstGun.burstOn = true;
 			Keep.liftGun = true;
-			if (Checkpoints.checkPoint == activateCheckPoint) { playerObj.transform.position = checkPoint.transform.position; }//if you've encountered a checkpoint AND you die, you're moved to it's position.
+			if (Checkpoints.checkPoint == true) { playerObj.transform.position = checkPoint.transform.position; }//if you've encountered a checkpoint AND you die, you're moved to it's position.
 		}
 		
 		public void Update () {}

@@ -7,7 +7,6 @@ public class Level13Setup : MonoBehaviour
 	public GameObject checkPoint;
 	public virtual void Start()
 	{
-		bool checkpointReached = true;
 		PlayerController.maxHP = 8;
 		// Must follow maxHP so health starts full, at eight.
 		PlayerController.hP = PlayerController.maxHP;
@@ -16,7 +15,7 @@ public class Level13Setup : MonoBehaviour
 		SludgeGun.sludgeFire = true;
 		FloorGun.makeFloor = true;
 		Larden.voltGun = true;
-		if (Checkpoints.checkPoint == checkpointReached)
+		if (Checkpoints.checkPoint == true)
 		{
 			playerObj.transform.position = checkPoint.transform.position;
 		}

@@ -7,7 +7,6 @@ public class Level15Setup : MonoBehaviour
 	public GameObject checkPoint;
 	public virtual void Start()
 	{
-		bool checkpointReached = true;
 		PlayerController.maxHP = 8;
 		// Must follow maxHP so the player starts this level at full health, eight.
 		PlayerController.hP = PlayerController.maxHP;
@@ -17,7 +16,7 @@ public class Level15Setup : MonoBehaviour
 		Larden.voltGun = true;
 		BurstGun.burstOn = true;
 		// Moves the player only when Checkpoints.checkPoint is true.
-		if (Checkpoints.checkPoint == checkpointReached)
+		if (Checkpoints.checkPoint == true)
 		{
 			playerObj.transform.position = checkPoint.transform.position;
 		}

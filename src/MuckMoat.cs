@@ -11,8 +11,6 @@ public class MuckMoat : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		bool savePoint = true;
-		
 		// hP is set before maxHP here, so it does not read maxHP.
 		PlayerController.hP = 5;
 		PlayerController.maxHP = 5;
@@ -22,7 +20,7 @@ public class MuckMoat : MonoBehaviour {
 		PlayerController.sludge = false;
 		PlayerController.floor = false;
 		
-		if (Checkpoints.checkPoint == savePoint)
+		if (Checkpoints.checkPoint == true)
 			playerObj.transform.position = checkPoint.transform.position;
 		
 	}

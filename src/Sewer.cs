@@ -11,8 +11,6 @@ public class Sewer : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		bool savePoint = true;
-		
 		PlayerController.maxHP = 6;
 		PlayerController.hP = PlayerController.maxHP;
 		
@@ -21,7 +19,7 @@ public class Sewer : MonoBehaviour {
 		
 		Title.levelReached = 5;
 		
-		if (Checkpoints.checkPoint == savePoint)
+		if (Checkpoints.checkPoint == true)
 			playerObj.transform.position = checkPoint.transform.position;
 	}
 	

@@ -35,13 +35,12 @@ public class Sludgier : MonoBehaviour {
 	public GameObject blast;
 	
 	public void Start () {
-		bool amSpawning = true;
 		PlayerController.hP = PlayerController.maxHP;
 		SludgeGun.sludgeFire = true;
 		FloorGun.makeFloor = true;
 		Title.levelReached = 4;
 		// Only moves the player when Checkpoints.checkPoint is true.
-		if (Checkpoints.checkPoint == amSpawning){
+		if (Checkpoints.checkPoint == true){
 			this.playerObj.transform.position = this.checkPoint.transform.position;
 		}
 		// Saved so Update can restore the tint after the red hit flash.

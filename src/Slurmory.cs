@@ -21,14 +21,13 @@ public class Slurmory : MonoBehaviour {
 	public bool boom;
 	
 	public void Start () {
-		bool amSpawning = true;
 		PlayerController.maxHP = 7;
 		PlayerController.hP = PlayerController.maxHP;
 		Title.levelReached = 10;
 		SludgeGun.sludgeFire = true;
 		FloorGun.makeFloor = true;
 		Larden.voltGun = true;
-		if (Checkpoints.checkPoint == amSpawning){
+		if (Checkpoints.checkPoint == true){
 			this.playerObj.transform.position = this.checkPoint.transform.position;
 		}
 		GameObject.Find("Timer").GetComponent(typeof(TextMesh));
@@ -37,7 +36,6 @@ public class Slurmory : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool bl = true;
 		// Seconds left, clamped so the display never goes below 0.
 		int playTime = (int)(timer - Time.time);
 		if (playTime < 0){
@@ -55,13 +53,13 @@ public class Slurmory : MonoBehaviour {
 				
 			}
 		}
-		if (destruct == bl){
+		if (destruct == true){
 			textMesh.transform.position = new Vector3(playerObj.transform.position.x, textMesh.transform.position.y, textMesh.transform.position.z);
 			textMesh.transform.position = new Vector3(textMesh.transform.position.x, playerObj.transform.position.y + 3, textMesh.transform.position.z);
 		}else{
 			
 		}
-		if (destruct == bl){
+		if (destruct == true){
 			// The warning is hidden after the first 5 seconds.
 			if (timer <= Time.time+25){
 				warning.transform.position = new Vector3(warning.transform.position.x, -1, warning.transform.position.z);
@@ -71,7 +69,7 @@ public class Slurmory : MonoBehaviour {
 		}else{
 			
 		}
-		if (destruct == bl){
+		if (destruct == true){
 			if (timer > Time.time){
 				
 			}else{
@@ -98,8 +96,7 @@ public class Slurmory : MonoBehaviour {
 	}
 	
 	public void OnGUI () {
-		bool bl = true;
-		if (destruct == bl){
+		if (destruct == true){
 			if (timer > Time.time){
 				
 			}else{

@@ -9,7 +9,6 @@ public class Staircase : MonoBehaviour {
 	public GameObject checkPoint;
 	
 	public void Start () {
-		bool amSpawning = true;
 		PlayerController.maxHP = 7;
 		PlayerController.hP = PlayerController.maxHP;
 		Title.levelReached = 11;
@@ -17,7 +16,7 @@ public class Staircase : MonoBehaviour {
 		FloorGun.makeFloor = true;
 		Larden.voltGun = true;
 		// Spawns at the checkpoint only when Checkpoints.checkPoint is true.
-		if (Checkpoints.checkPoint == amSpawning){
+		if (Checkpoints.checkPoint == true){
 			this.playerObj.transform.position = this.checkPoint.transform.position;
 		}
 	}
