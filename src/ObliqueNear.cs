@@ -32,7 +32,7 @@ using UnityEngine;
             // Clips along a horizontal plane through plane.position, built in camera space.
             Vector3 cameraSpaceNormal = worldView.MultiplyVector(- Vector3.up);
             cameraSpaceNormal.Normalize();
-            Vector4 clipPlane = (Vector4) cameraSpaceNormal;
+            Vector4 clipPlane = cameraSpaceNormal;
             // w makes dot(normal, p) + w = 0 hold at the plane's position.
             clipPlane.w = -Vector3.Dot(cameraSpaceNormal, cameraSpacePos);
             camera.projectionMatrix = CalculateObliqueMatrix(projMat, clipPlane);

@@ -45,7 +45,7 @@ public class Slurmory : MonoBehaviour {
 			textMesh.text = playTime.ToString();
 		}else{
 			// Destroying clot starts the countdown once; destruct stops it restarting.
-			if (!(bool)clot){
+			if (!clot){
 				destruct = true;
 				timer = Time.time + 30;
 				warning.transform.position = new Vector3(warning.transform.position.x, 0.5f, warning.transform.position.z);
